@@ -64,7 +64,6 @@ namespace LANTALIO
             _port.ReadBufferSize = 1024;
             _port.RtsEnable = true; 
             _port.DtrEnable = true;
-            _port.ReceivedBytesThreshold = 1;
             // Open errors are swallowed; the result is reported through IsOpen instead.
             try
             {

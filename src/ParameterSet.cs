@@ -102,8 +102,6 @@ namespace LANTALIO
                 // because isInit is already 1. Those handlers write the values back into this same
                 // config.
                 Form1._param.m_ParameterCfg = buf;
-                LBL_INFO1.Text = "读取参数成功.";
-                LBL_INFO1.ForeColor = theColor;
             }
             else if (recv == 255)
             {
@@ -129,6 +127,9 @@ namespace LANTALIO
             CBB_STOPBITS.SelectedIndex = Form1._param.m_ParameterCfg.s16StopBits;
             /// 地址
             TB_ADDR.Text = Form1._param.m_ParameterCfg.s16Addr.ToString();
+            // Shown after the boxes are set, because their TextChanged handlers clear LBL_INFO1.
+            LBL_INFO1.Text = "读取参数成功.";
+            LBL_INFO1.ForeColor = theColor;
         }
 
         private void LBL_MODIFYREAD_MouseLeave(object sender, System.EventArgs e)
