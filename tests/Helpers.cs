@@ -82,6 +82,14 @@ namespace LANTALIO.Tests
         public T Open<T>(string tab, string view)
         {
             Ui.Click(Form, tab);
+            return View<T>(view);
+        }
+
+        /// <summary>
+        /// The view Form1 holds in one of its static fields.
+        /// </summary>
+        public T View<T>(string view)
+        {
             return (T)typeof(Form1).GetField(view, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         }
 

@@ -16,7 +16,7 @@ namespace LANTALIO.Tests
             using (var device = new Link("COM1"))
             using (var main = new MainWindow())
             {
-                var real = (Real)typeof(Form1).GetField("form_Real", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                var real = main.View<Real>("form_Real");
                 Assert.True(Ui.Get<Timer>(real, "timer1").Enabled);
 
                 Ui.Click(real, "timer1_Tick");
