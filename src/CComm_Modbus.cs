@@ -391,7 +391,7 @@ namespace LANTALIO
         }
         
         /// <summary>
-        /// Function 0x10 writes 2 registers starting at 0x0002 with a 4-byte payload. A reply is
+        /// Function 0x10 writes 2 registers starting at 0x0004 with a 4-byte payload. A reply is
         /// accepted once it has at least 8 bytes, echoes address and function, and passes the CRC.
         /// </summary>
         public bool SetTHModify(byte addr, ParameterCfg paramterCfg)
@@ -399,7 +399,7 @@ namespace LANTALIO
             byte[] tmpData = new byte[13];
             ushort crc;
 
-            tmpData[0] = 0xf8; tmpData[1] = 0x10; tmpData[2] = 0x00; tmpData[3] = 0x02; tmpData[4] = 0x00; tmpData[5] = 0x02; tmpData[6] = 0x04;
+            tmpData[0] = 0xf8; tmpData[1] = 0x10; tmpData[2] = 0x00; tmpData[3] = 0x04; tmpData[4] = 0x00; tmpData[5] = 0x02; tmpData[6] = 0x04;
             byte[] bVal = new byte[2];
             // Each short is sent high byte first to match register order.
             bVal = BitConverter.GetBytes(paramterCfg.s16TempModify);
@@ -505,21 +505,21 @@ namespace LANTALIO
 
             tmpData[0] = 0xf8; tmpData[1] = 0x10; tmpData[2] = 0x00; tmpData[3] = 0x06; tmpData[4] = 0x00; tmpData[5] = 0x04; tmpData[6] = 0x08;
             byte[] bVal = new byte[2];
-            // The limit is scaled by 10 as an int, and only its low 16 bits are sent, e.g. 25
-            // becomes 250 = 0x00 0xFA. Limits beyond ±3276 wrap.
-            bVal = BitConverter.GetBytes(paramterCfg.s16TempAlarmL * 10);
+            // The limits are held in tenths, as the device registers are, and each short is sent
+            // as it is, high byte first, e.g. 250 (25.0) = 0x00 0xFA.
+            bVal = BitConverter.GetBytes(paramterCfg.s16TempAlarmL);
             tmpData[7] = bVal[1];
             tmpData[8] = bVal[0];
             
-            bVal = BitConverter.GetBytes(paramterCfg.s16TempAlarmH * 10);
+            bVal = BitConverter.GetBytes(paramterCfg.s16TempAlarmH);
             tmpData[9] = bVal[1];
             tmpData[10] = bVal[0];
  
-            bVal = BitConverter.GetBytes(paramterCfg.s16HumAlarmL * 10);
+            bVal = BitConverter.GetBytes(paramterCfg.s16HumAlarmL);
             tmpData[11] = bVal[1];
             tmpData[12] = bVal[0];
 
-            bVal = BitConverter.GetBytes(paramterCfg.s16HumAlarmH * 10);
+            bVal = BitConverter.GetBytes(paramterCfg.s16HumAlarmH);
             tmpData[13] = bVal[1];
             tmpData[14] = bVal[0];
 

@@ -353,7 +353,7 @@ namespace LANTALIO
                 label12.Text = "温度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16TempAlarmL=resultFloat;
+            Form1._param.m_ParameterCfg.s16TempAlarmL=(short)(resultFloat * 10);
         }
 
         private void CBB_TH_TextChanged(object sender, System.EventArgs e)
@@ -365,7 +365,7 @@ namespace LANTALIO
                 label12.Text = "温度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16TempAlarmH=resultFloat;
+            Form1._param.m_ParameterCfg.s16TempAlarmH=(short)(resultFloat * 10);
         }
 
         private void CBB_HL_TextChanged(object sender, System.EventArgs e)
@@ -377,7 +377,7 @@ namespace LANTALIO
                 label12.Text = "湿度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16HumAlarmL=resultFloat;
+            Form1._param.m_ParameterCfg.s16HumAlarmL=(short)(resultFloat * 10);
         }
 
         private void CBB_HH_TextChanged(object sender, System.EventArgs e)
@@ -389,7 +389,7 @@ namespace LANTALIO
                 label12.Text = "湿度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16HumAlarmH=resultFloat;
+            Form1._param.m_ParameterCfg.s16HumAlarmH=(short)(resultFloat * 10);
         }
 
         /// <summary>

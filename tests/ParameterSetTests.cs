@@ -51,26 +51,27 @@ namespace LANTALIO.Tests
         }
 
         [Fact]
-        public void AlarmLimitsAreSentInTenths()
+        public void AlarmLimitsStayInTenthsOverReopeningAndReading()
         {
             using (new Link("COM1"))
             using (var main = new MainWindow())
             {
+                main.Open<ParameterSet>("LBL_GNSZ_MouseDown", "form_ParameterSet");
+                main.Open<Turn2Data>("LBL_TURN_MouseDown", "form_Turn2Data");
                 var view = main.Open<ParameterSet>("LBL_GNSZ_MouseDown", "form_ParameterSet");
-                Ui.SetText(view, "CBB_TL", "-20");
+                Assert.Equal("-10", Ui.Text(view, "CBB_TL"));
+                Ui.Click(view, "LBL_MODIFYREAD_MouseDown");
                 Ui.SetText(view, "CBB_TH", "70");
-                Ui.SetText(view, "CBB_HL", "20");
-                Ui.SetText(view, "CBB_HH", "85");
 
                 Ui.Click(view, "LBL_WRITE_MouseDown");
 
                 Assert.Equal("设置参数成功.", Ui.Text(view, "label12"));
                 ParameterCfg device;
                 Assert.Equal(1, main.Modbus.ReadParameterCfg(1, out device));
-                Assert.Equal(-200, device.s16TempAlarmL);
+                Assert.Equal(-100, device.s16TempAlarmL);
                 Assert.Equal(700, device.s16TempAlarmH);
-                Assert.Equal(200, device.s16HumAlarmL);
-                Assert.Equal(850, device.s16HumAlarmH);
+                Assert.Equal(100, device.s16HumAlarmL);
+                Assert.Equal(900, device.s16HumAlarmH);
             }
         }
 

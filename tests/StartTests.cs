@@ -42,6 +42,25 @@ namespace LANTALIO.Tests
         }
 
         [Fact]
+        public void SetTHModifyWritesTheOffsetRegistersOnly()
+        {
+            using (new Link("COM1"))
+            {
+                var port = new CComPort();
+                port.Open(1, 9600, Parity.None, StopBits.One);
+                var modbus = new CComm_Modbus { ComPort = port };
+                Assert.True(modbus.SetTHModify(1, new ParameterCfg { s16TempModify = 12, s16HumModify = -5 }));
+                ParameterCfg device;
+                Assert.Equal(1, modbus.ReadParameterCfg(1, out device));
+                port.Close();
+                Assert.Equal(12, device.s16TempModify);
+                Assert.Equal(-5, device.s16HumModify);
+                Assert.Equal(0, device.s16Parity);
+                Assert.Equal(0, device.s16StopBits);
+            }
+        }
+
+        [Fact]
         public void WithNoDeviceOnTheLinkReadsGiveZeroAndTheirFallbackValues()
         {
             using (new Link("COM9", null))
