@@ -115,7 +115,7 @@ namespace LANTALIO
 
         /*********************************************************************************
         *函数名称：ArrayToStruct(byte[] array, ref object obj, int startoffset)
-        *函数功能：将从指定offset开始的一段数据转换为指定结构体对象,如将收到的数据解包
+        *函数功能：将从指定offset开始的一段数据转换为指定结构体对象,如将收到的数据解包;数据不足时抛出异常
         **********************************************************************************/
         public static void ArrayToStruct(byte[] array, ref object obj, int startoffset)
         {
@@ -129,6 +129,8 @@ namespace LANTALIO
             catch (Exception e)
             {
                 System.Console.WriteLine(e.ToString());
+                Marshal.FreeHGlobal(ptr);
+                throw;
             }
             obj = Marshal.PtrToStructure(ptr, obj.GetType());
             Marshal.FreeHGlobal(ptr);

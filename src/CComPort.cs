@@ -79,7 +79,8 @@ namespace LANTALIO
         }
         /// <summary>
         /// Returns empty at once if nothing is pending, and three 0xFF bytes if a read times out.
-        /// It keeps reading until at least NumBytes have arrived and the line is idle.
+        /// It keeps reading until at least NumBytes have arrived and the line is idle, or until 256
+        /// bytes have been read.
         /// </summary>
         public byte[] Read(int NumBytes)
         {
@@ -96,7 +97,7 @@ namespace LANTALIO
 
                         int len = 0;
                         len = _port.Read(readBuffer, len, 1);
-                        while (_port.BytesToRead > 0 || len < NumBytes)
+                        while ((_port.BytesToRead > 0 || len < NumBytes) && len < readBuffer.Length)
                         {
 
                             len += _port.Read(readBuffer, len, readBuffer.Length - len);
@@ -155,7 +156,7 @@ namespace LANTALIO
                 len = _port.Read(readBuffer, len, 1);
                 int rcv_timeout = 0;
 
-                while (_port.BytesToRead > 0)
+                while (_port.BytesToRead > 0 && len < readBuffer.Length)
                 {
                     len += _port.Read(readBuffer, len, readBuffer.Length - len);
                     System.Threading.Thread.Sleep(6);

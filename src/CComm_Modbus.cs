@@ -42,7 +42,7 @@ namespace LANTALIO
             _comPort.ReadTimeout = 1000;
             m_rsp = _comPort.Read();
 
-            if (m_rsp.Length < 0x11)
+            if (m_rsp.Length < 0x19)
             {
                 paramterCfg.s16Addr = 1;
                 paramterCfg.s16Baud = 0;

@@ -275,7 +275,8 @@ namespace LANTALIO
             }
 
             // Clearing the panel only removes the hosted views. Real and DataCom are closed
-            // explicitly, while the other views just drop out of the panel.
+            // explicitly and calibration is left through CaliSet_Out, while the other views just
+            // drop out of the panel.
             Panel_GN.Controls.Clear();
 
             if (ViewType_Now == 5)
@@ -286,6 +287,10 @@ namespace LANTALIO
             else if(ViewType_Now == 3)
             {
                 form_DataCom.Close();
+            }
+            else if (ViewType_Now == 2)
+            {
+                form_CaliSet.CaliSet_Out();
             }
 
             ViewType_Now = 0;
@@ -354,6 +359,10 @@ namespace LANTALIO
             else if (ViewType_Now == 3)
             {
                 form_DataCom.Close();
+            }
+            else if (ViewType_Now == 2)
+            {
+                form_CaliSet.CaliSet_Out();
             }
 
             ViewType_Now = 1;

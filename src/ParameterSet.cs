@@ -823,6 +823,7 @@ namespace LANTALIO
             // 
             // CBB_RELAY
             // 
+            this.CBB_RELAY.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.CBB_RELAY.FormattingEnabled = true;
             this.CBB_RELAY.Items.AddRange(new object[] {
             "无继电器",

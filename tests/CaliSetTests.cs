@@ -24,6 +24,12 @@ namespace LANTALIO.Tests
 
                 main.Open<Real>("LBL_REAL_MouseDown", "form_Real");
                 Assert.True(view.IsDisposed);
+                foreach (string tab in new[] { "LBL_CKSZ_MouseDown", "LBL_GNSZ_MouseDown" })
+                {
+                    view = main.Open<CaliSet>("LBL_BDSZ_MouseDown", "form_CaliSet");
+                    Ui.Click(main.Form, tab);
+                    Assert.True(view.IsDisposed, tab);
+                }
             }
         }
 

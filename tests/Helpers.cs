@@ -15,7 +15,8 @@ namespace LANTALIO.Tests
 {
     /// <summary>
     /// A COMn link in the working folder, where CComPort opens "COMn": to a fresh transmitter
-    /// stand-in with its own sensor file, or, for a null sensor, to a line where nothing answers.
+    /// stand-in with its own sensor file, or, for a null sensor, to a line where nothing answers or
+    /// to the socat peer given ({0} is the link's path).
     /// </summary>
     sealed class Link : IDisposable
     {
@@ -24,12 +25,12 @@ namespace LANTALIO.Tests
         readonly List<string> _log = new List<string>();
         public readonly string SensorFile;
 
-        public Link(string name, string sensor = "25.0 50.0")
+        public Link(string name, string sensor = "25.0 50.0", string peer = "-u PTY,link={0},raw,echo=0 OPEN:/dev/null")
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             _path = Path.GetFullPath(name);
             File.Delete(_path);
-            string args = "-u PTY,link=" + _path + ",raw,echo=0 OPEN:/dev/null";
+            string args = string.Format(peer, _path);
             if (sensor != null)
             {
                 SensorFile = _path + ".txt";

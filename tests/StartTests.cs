@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.IO.Ports;
+using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace LANTALIO.Tests
@@ -39,6 +42,32 @@ namespace LANTALIO.Tests
             ushort crc = CArithmetic.CalCrc16(frame, frame.Length);
             Assert.Equal(0xC5, (byte)crc);
             Assert.Equal(0xCD, crc / 256);
+        }
+
+        [Fact]
+        public void ArrayToStructRefusesAnArrayShorterThanTheStruct()
+        {
+            object cfg = new BDCfg();
+            Assert.ThrowsAny<ArgumentException>(() => CArithmetic.ArrayToStruct(new byte[20], ref cfg, 2));
+        }
+
+        [Fact]
+        public void ReadsStopAtTheirBufferWhenTheLineSendsMore()
+        {
+            using (new Link("COM8", null, "PTY,link={0}.peer,raw,echo=0 PTY,link={0},raw,echo=0"))
+            {
+                var port = new CComPort();
+                Assert.True(port.Open(8, 9600, Parity.None, StopBits.One));
+                File.WriteAllBytes("COM8.peer", new byte[600]);
+                Thread.Sleep(500);
+                foreach (Func<byte[]> read in new Func<byte[]>[] { () => port.Read(), () => port.Read(300) })
+                {
+                    var reading = Task.Run(read);
+                    Assert.True(reading.Wait(5000));
+                    Assert.Equal(256, reading.Result.Length);
+                }
+                port.Close();
+            }
         }
 
         [Fact]
