@@ -249,8 +249,8 @@ namespace LANTALIO
             float temp = float.Parse(TB_TEMP.Text) * 10;
             // The cast truncates toward zero. "1.25" gives 12.5 and is stored as 12. "-0.35" gives
             // -3.5 and is stored as -3.
-            short c = (short)temp;
-            Form1._param.m_ParameterCfg.s16TempModify=c;
+            short tenths = (short)temp;
+            Form1._param.m_ParameterCfg.s16TempModify=tenths;
         }
 
         private void TB_HUM_TextChanged(object sender, System.EventArgs e)
@@ -281,9 +281,9 @@ namespace LANTALIO
                 return;
             }
             // Same tenths scaling as the temperature offset. "-3.5" is stored as -35.
-            float a=float.Parse(TB_HUM.Text) * 10;
-            short b=(short)a;
-            Form1._param.m_ParameterCfg.s16HumModify = b;
+            float hum=float.Parse(TB_HUM.Text) * 10;
+            short tenths=(short)hum;
+            Form1._param.m_ParameterCfg.s16HumModify = tenths;
         }
 
         /// <summary>
@@ -346,50 +346,50 @@ namespace LANTALIO
         /// </summary>
         private void CBB_TL_TextChanged(object sender, System.EventArgs e)
         {
-            short resultFloat;
-            bool result = short.TryParse(CBB_TL.Text, out resultFloat);
+            short resultInt;
+            bool result = short.TryParse(CBB_TL.Text, out resultInt);
             if (!result)
             {
                 label12.Text = "温度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16TempAlarmL=(short)(resultFloat * 10);
+            Form1._param.m_ParameterCfg.s16TempAlarmL=(short)(resultInt * 10);
         }
 
         private void CBB_TH_TextChanged(object sender, System.EventArgs e)
         {
-            short resultFloat;
-            bool result = short.TryParse(CBB_TH.Text, out resultFloat);
+            short resultInt;
+            bool result = short.TryParse(CBB_TH.Text, out resultInt);
             if (!result)
             {
                 label12.Text = "温度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16TempAlarmH=(short)(resultFloat * 10);
+            Form1._param.m_ParameterCfg.s16TempAlarmH=(short)(resultInt * 10);
         }
 
         private void CBB_HL_TextChanged(object sender, System.EventArgs e)
         {
-            short resultFloat;
-            bool result = short.TryParse(CBB_HL.Text, out resultFloat);
+            short resultInt;
+            bool result = short.TryParse(CBB_HL.Text, out resultInt);
             if (!result)
             {
                 label12.Text = "湿度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16HumAlarmL=(short)(resultFloat * 10);
+            Form1._param.m_ParameterCfg.s16HumAlarmL=(short)(resultInt * 10);
         }
 
         private void CBB_HH_TextChanged(object sender, System.EventArgs e)
         {
-            short resultFloat;
-            bool result = short.TryParse(CBB_HH.Text, out resultFloat);
+            short resultInt;
+            bool result = short.TryParse(CBB_HH.Text, out resultInt);
             if (!result)
             {
                 label12.Text = "湿度修正格式错误.";
                 return;
             }
-            Form1._param.m_ParameterCfg.s16HumAlarmH=(short)(resultFloat * 10);
+            Form1._param.m_ParameterCfg.s16HumAlarmH=(short)(resultInt * 10);
         }
 
         /// <summary>
