@@ -22,7 +22,7 @@ namespace LANTALIO
                 //CRC高位和CRC的字节进行异或
                 temp = (ushort)(CRC16Lo * 256 + CRC16Hi);
 
-                tempA = (ushort)buf[i];
+                tempA = buf[i];
  
                 //8次移位运算
                 for (int j=0; j<8; j++)

@@ -154,13 +154,11 @@ namespace LANTALIO
                 byte[] readBuffer = new Byte[256];
                 int len = 0;
                 len = _port.Read(readBuffer, len, 1);
-                int rcv_timeout = 0;
 
                 while (_port.BytesToRead > 0 && len < readBuffer.Length)
                 {
                     len += _port.Read(readBuffer, len, readBuffer.Length - len);
                     System.Threading.Thread.Sleep(6);
-                    rcv_timeout++;
                 }
 
                 byte[] rcv2 = new byte[len];
